@@ -9,7 +9,6 @@ namespace Autodesk.Revit.Attributes
 {
     public enum TransactionMode { Manual }
 
-    [AttributeUsage(AttributeTargets.Class)]
     public class TransactionAttribute : Attribute
     {
         public TransactionAttribute(TransactionMode mode) { }
@@ -18,7 +17,6 @@ namespace Autodesk.Revit.Attributes
 
 namespace Autodesk.Revit.DB.Macros
 {
-    [AttributeUsage(AttributeTargets.Class)]
     public class AddInIdAttribute : Attribute
     {
         public AddInIdAttribute(string id) { }
