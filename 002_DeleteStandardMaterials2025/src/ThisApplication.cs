@@ -48,10 +48,12 @@ namespace DeleteStandardMaterials2025
             MessageBox.Show(collection.Count().ToString());
 
 
-            Transaction transaction = new Transaction(doc,"Delete Standard Materials");
-            transaction.Start();
-            doc.Delete(collection);
-            transaction.Commit();
+            using (Transaction transaction = new Transaction(doc,"Delete Standard Materials"))
+            {
+                transaction.Start();
+                doc.Delete(collection);
+                transaction.Commit();
+            }
 
         }
         #region Fragment: Implementation of ApplicationEntryPoint

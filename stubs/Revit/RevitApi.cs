@@ -72,15 +72,27 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class Transaction
+    public class Transaction : IDisposable
     {
         private readonly Document document;
+        private List<Element> before;
 
         public Transaction(Document document, string name) { this.document = document; }
 
-        public void Start() { document.InTransaction = true; }
+        public void Start() { document.InTransaction = true; before = new List<Element>(document.Elements); }
 
-        public void Commit() { document.InTransaction = false; }
+        public void Commit() { document.InTransaction = false; before = null; }
+
+        // Ending a transaction that was started and not committed rolls its changes back.
+        public void Dispose()
+        {
+            if (before == null)
+                return;
+            document.Elements.Clear();
+            document.Elements.AddRange(before);
+            document.InTransaction = false;
+            before = null;
+        }
     }
 
     public class FilteredElementCollector : IEnumerable<Element>
