@@ -56,7 +56,7 @@ namespace DeleteStandardMaterials2025
             }
 
         }
-        #region Fragment: Implementation of ApplicationEntryPoint
+        #region Implementation of ApplicationEntryPoint
 
         /// <summary>
         /// Event to initialize / register the user interface.
@@ -84,7 +84,7 @@ namespace DeleteStandardMaterials2025
         }
 
 
-        #region Fragment: Override of ApplicationEntryPoint functions
+        #region Override of ApplicationEntryPoint functions
 
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
